@@ -1,0 +1,13 @@
+// Stand-in for the host's automation enums: the members the GME platform names, and the ones the stand-ins need.
+namespace torneTec.PlatformManagement.Automation
+{
+    /// <summary>
+    /// Measurement states of a platform.
+    /// </summary>
+    public enum MeasurementState
+    {
+        uninitialized,
+        stopped,
+        running
+    }
+}
