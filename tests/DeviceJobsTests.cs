@@ -1,7 +1,6 @@
 namespace torneTec.PlatformObjects.Tests
 {
     using System.Collections.Generic;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Runtime.InteropServices;
     using CmnDSGlobalTypesLib;
