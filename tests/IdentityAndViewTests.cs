@@ -43,9 +43,10 @@ namespace torneTec.PlatformObjects.Tests
             {
                 this.m_Platform.ReportDeviceProperties(new Dictionary<string, object> { { "MEInterfaces", new[] { "GME-1" } }, { "MemorySegments", new[] { "CAL", "DATA" } } });
                 this.m_Platform.InterfaceSelection.SelectedInterface = "GME-1";
+                this.m_Platform.ReportDeviceProperties(new Dictionary<string, object> { { "MEInterfaces", new[] { "GME-1", "GME-2" } } });
 
                 object[] grid = this.m_Platform.ProvideWizardPages(WizardPurpose.XGridConfiguration, 0);
-                Assert.Equal(new[] { "GME-1" }, Listed(Assert.IsType<DSMEInterfaceSelectionWizardPage>(grid[0])));
+                Assert.Equal(new[] { "GME-1", "GME-2" }, Listed(Assert.IsType<DSMEInterfaceSelectionWizardPage>(grid[0])));
                 Assert.Equal(new[] { "Connection", "General" }, grid.Skip(1).Select(page => ((Control)page).Name));
 
                 object[] segments = this.m_Platform.ProvideWizardPages(WizardPurpose.CalibrationDataAccess2, (int)WizardPages.MemorySegments);

@@ -55,7 +55,7 @@ namespace GMEHost
                     Execute(platform, device, context, line.Trim());
                 }
                 form.Invoke((MethodInvoker)form.Close);
-            }).Start();
+            }) { IsBackground = true }.Start();
             Application.Run(form);
             return 0;
         }

@@ -117,7 +117,7 @@ namespace torneTec.PlatformObjects
                 object[] origResult = base.ProvideWizardPages(Purpose, CommandID);
                 object[] results = new object[origResult.Length + 1];
 
-                PmMeInterfaceSelection interfaceSelection = this.m_InterfaceSelection;
+                PmMeInterfaceSelection interfaceSelection = GetInterfaceSelection();
                 DSMEInterfaceSelectionWizardPage intfSelPage = new DSMEInterfaceSelectionWizardPage(interfaceSelection);
                 results[0] = intfSelPage;
 
