@@ -592,12 +592,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<IPmMeInterfaceSelection> del = (STAInvoker.STACallWrapper<IPmMeInterfaceSelection>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<IPmMeInterfaceSelection>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_InterfaceSelection");
                     return this.m_STAInvoker.Call<IPmMeInterfaceSelection>(del);
                 }
-                IPmMeInterfaceSelection returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = InterfaceSelection;
+                    return InterfaceSelection;
                 }
-                return returnVar;
             }
         }
 
@@ -610,12 +608,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<IPmGMEGeneralSettings> del = (STAInvoker.STACallWrapper<IPmGMEGeneralSettings>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<IPmGMEGeneralSettings>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_GeneralSettings");
                     return this.m_STAInvoker.Call<IPmGMEGeneralSettings>(del);
                 }
-                IPmGMEGeneralSettings returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = GeneralSettings;
+                    return GeneralSettings;
                 }
-                return returnVar;
             }
         }
 
@@ -628,14 +624,12 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<string> del = (STAInvoker.STACallWrapper<string>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<string>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_ECUImageFullPath");
                     return this.m_STAInvoker.Call<string>(del);
                 }
-                string returnVar;
                 using (new AutomationFlag(true))
                 {
 #pragma warning disable 618
-                    returnVar = ECUImageFullPath;
+                    return ECUImageFullPath;
 #pragma warning restore
                 }
-                return returnVar;
             }
         }
 
@@ -648,12 +642,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<string> del = (STAInvoker.STACallWrapper<string>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<string>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_Name");
                     return this.m_STAInvoker.Call<string>(del);
                 }
-                string returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = base.Name;
+                    return base.Name;
                 }
-                return returnVar;
             }
         }
 
@@ -666,12 +658,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<string> del = (STAInvoker.STACallWrapper<string>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<string>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_DisplayName");
                     return this.m_STAInvoker.Call<string>(del);
                 }
-                string returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = DisplayName;
+                    return DisplayName;
                 }
-                return returnVar;
             }
         }
 
@@ -684,12 +674,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<string> del = (STAInvoker.STACallWrapper<string>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<string>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_UniqueName");
                     return this.m_STAInvoker.Call<string>(del);
                 }
-                string returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = UniqueName;
+                    return UniqueName;
                 }
-                return returnVar;
             }
         }
 
@@ -702,12 +690,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<bool> del = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_IsAssignable");
                     return this.m_STAInvoker.Call<bool>(del);
                 }
-                bool returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = base.IsAssignable;
+                    return base.IsAssignable;
                 }
-                return returnVar;
             }
         }
 
@@ -720,12 +706,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<ConnectionState> del = (STAInvoker.STACallWrapper<ConnectionState>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<ConnectionState>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_ConnectionState");
                     return this.m_STAInvoker.Call<ConnectionState>(del);
                 }
-                ConnectionState returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = base.ConnectionState;
+                    return base.ConnectionState;
                 }
-                return returnVar;
             }
         }
 
@@ -738,12 +722,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<Capabilities> del = (STAInvoker.STACallWrapper<Capabilities>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<Capabilities>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_Capabilities");
                     return this.m_STAInvoker.Call<Capabilities>(del);
                 }
-                Capabilities returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = base.Capabilities;
+                    return base.Capabilities;
                 }
-                return returnVar;
             }
         }
 
@@ -756,12 +738,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<PlatformType> del = (STAInvoker.STACallWrapper<PlatformType>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<PlatformType>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_Type");
                     return this.m_STAInvoker.Call<PlatformType>(del);
                 }
-                PlatformType returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = base.Type;
+                    return base.Type;
                 }
-                return returnVar;
             }
         }
 
@@ -774,12 +754,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<PlatformCalibrationState> del = (STAInvoker.STACallWrapper<PlatformCalibrationState>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<PlatformCalibrationState>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_CalibrationState");
                     return this.m_STAInvoker.Call<PlatformCalibrationState>(del);
                 }
-                PlatformCalibrationState returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = CalibrationState;
+                    return CalibrationState;
                 }
-                return returnVar;
             }
         }
 
@@ -792,12 +770,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<PlatformProposedCalibrationState> del = (STAInvoker.STACallWrapper<PlatformProposedCalibrationState>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<PlatformProposedCalibrationState>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_ProposedCalibrationState");
                     return this.m_STAInvoker.Call<PlatformProposedCalibrationState>(del);
                 }
-                PlatformProposedCalibrationState returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = base.ProposedCalibrationState;
+                    return base.ProposedCalibrationState;
                 }
-                return returnVar;
             }
         }
 
@@ -810,12 +786,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<PlugState> del = (STAInvoker.STACallWrapper<PlugState>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<PlugState>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_PlugState");
                     return this.m_STAInvoker.Call<PlugState>(del);
                 }
-                PlugState returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = base.PlugState;
+                    return base.PlugState;
                 }
-                return returnVar;
             }
         }
 
@@ -828,12 +802,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<MeasurementState> del = (STAInvoker.STACallWrapper<MeasurementState>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<MeasurementState>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_MeasurementState");
                     return this.m_STAInvoker.Call<MeasurementState>(del);
                 }
-                MeasurementState returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = base.MeasurementState;
+                    return base.MeasurementState;
                 }
-                return returnVar;
             }
         }
 
@@ -846,12 +818,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<IPmMemorySegments> del = (STAInvoker.STACallWrapper<IPmMemorySegments>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<IPmMemorySegments>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_MemorySegments");
                     return this.m_STAInvoker.Call<IPmMemorySegments>(del);
                 }
-                IPmMemorySegments returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = MemorySegments;
+                    return MemorySegments;
                 }
-                return returnVar;
             }
         }
 
@@ -864,12 +834,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<Object> del = (STAInvoker.STACallWrapper<Object>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<Object>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_VariableDescriptions");
                     return this.m_STAInvoker.Call<Object>(del);
                 }
-                Object returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = VariableDescriptions;
+                    return VariableDescriptions;
                 }
-                return returnVar;
             }
         }
 
@@ -882,12 +850,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<Object> del = (STAInvoker.STACallWrapper<Object>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<Object>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_ActiveVariableDescription");
                     return this.m_STAInvoker.Call<Object>(del);
                 }
-                Object returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = ActiveVariableDescription;
+                    return ActiveVariableDescription;
                 }
-                return returnVar;
             }
         }
 
@@ -900,12 +866,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<GMEState> del = (STAInvoker.STACallWrapper<GMEState>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<GMEState>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_ECUState");
                     return this.m_STAInvoker.Call<GMEState>(del);
                 }
-                GMEState returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = ECUState;
+                    return ECUState;
                 }
-                return returnVar;
             }
         }
 
@@ -918,12 +882,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<string> del = (STAInvoker.STACallWrapper<string>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<string>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_EPK_ECU");
                     return this.m_STAInvoker.Call<string>(del);
                 }
-                string returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = EPK_ECU;
+                    return EPK_ECU;
                 }
-                return returnVar;
             }
         }
 
@@ -936,12 +898,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<PageConcept> del = (STAInvoker.STACallWrapper<PageConcept>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<PageConcept>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_PageConcept");
                     return this.m_STAInvoker.Call<PageConcept>(del);
                 }
-                PageConcept returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = PageConcept;
+                    return PageConcept;
                 }
-                return returnVar;
             }
         }
 
@@ -954,12 +914,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<string> del = (STAInvoker.STACallWrapper<string>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<string>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_CodeCheck_StartPage");
                     return this.m_STAInvoker.Call<string>(del);
                 }
-                string returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = CodeCheck_StartPage;
+                    return CodeCheck_StartPage;
                 }
-                return returnVar;
             }
         }
 
@@ -972,12 +930,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<string> del = (STAInvoker.STACallWrapper<string>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<string>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_CodeCheck_ECUFlash");
                     return this.m_STAInvoker.Call<string>(del);
                 }
-                string returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = CodeCheck_ECUFlash;
+                    return CodeCheck_ECUFlash;
                 }
-                return returnVar;
             }
         }
 
@@ -990,12 +946,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<string> del = (STAInvoker.STACallWrapper<string>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<string>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_EPK_Image");
                     return this.m_STAInvoker.Call<string>(del);
                 }
-                string returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = EPK_Image;
+                    return EPK_Image;
                 }
-                return returnVar;
             }
         }
 
@@ -1008,12 +962,10 @@ namespace torneTec.PlatformObjects
                     STAInvoker.STACallWrapper<string> del = (STAInvoker.STACallWrapper<string>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<string>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.get_EPK_A2L");
                     return this.m_STAInvoker.Call<string>(del);
                 }
-                string returnVar;
                 using (new AutomationFlag(true))
                 {
-                    returnVar = EPK_A2L;
+                    return EPK_A2L;
                 }
-                return returnVar;
             }
         }
 
@@ -1024,12 +976,10 @@ namespace torneTec.PlatformObjects
                 STAInvoker.STACallWrapper<bool> del = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.CanStartMeasurement");
                 return this.m_STAInvoker.Call<bool>(del);
             }
-            bool returnVar;
             using (new AutomationFlag(true))
             {
-                returnVar = base.CanStartMeasurement();
+                return base.CanStartMeasurement();
             }
-            return returnVar;
         }
 
         bool IPmGMEPlatform.CanStopMeasurement()
@@ -1039,12 +989,10 @@ namespace torneTec.PlatformObjects
                 STAInvoker.STACallWrapper<bool> del = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.CanStopMeasurement");
                 return this.m_STAInvoker.Call<bool>(del);
             }
-            bool returnVar;
             using (new AutomationFlag(true))
             {
-                returnVar = base.CanStopMeasurement();
+                return base.CanStopMeasurement();
             }
-            return returnVar;
         }
 
         void IPmGMEPlatform.StartMeasurement()
@@ -1124,12 +1072,10 @@ namespace torneTec.PlatformObjects
                 STAInvoker.STACallWrapper<bool> del = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.CanStartOnlineCalibration");
                 return this.m_STAInvoker.Call<bool>(del);
             }
-            bool returnVar;
             using (new AutomationFlag(true))
             {
-                returnVar = base.CanStartOnlineCalibration();
+                return base.CanStartOnlineCalibration();
             }
-            return returnVar;
         }
 
         bool IPmGMEPlatform.CanStopOnlineCalibration()
@@ -1139,12 +1085,10 @@ namespace torneTec.PlatformObjects
                 STAInvoker.STACallWrapper<bool> del = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEPlatform.CanStopOnlineCalibration");
                 return this.m_STAInvoker.Call<bool>(del);
             }
-            bool returnVar;
             using (new AutomationFlag(true))
             {
-                returnVar = base.CanStopOnlineCalibration();
+                return base.CanStopOnlineCalibration();
             }
-            return returnVar;
         }
 
         void IPmGMEPlatform.StartOnlineCalibration()
