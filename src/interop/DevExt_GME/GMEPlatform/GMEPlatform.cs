@@ -33,7 +33,7 @@ namespace torneTec.PlatformObjects
         /// </summary>
         public const string RESOURCES_NAMESPACE = "torneTec.PlatformObjects.ME.Resources.MeResources";
         /// <summary>
-        /// Resource name for the global ME Platform text resource file
+        /// Assembly of the global ME Platform text resource file
         /// </summary>
         public const string RESOURCES_ASSEMBLY = "torneTec.PlatformBase";
 
