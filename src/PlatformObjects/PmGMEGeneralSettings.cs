@@ -122,8 +122,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapper<bool> STACallWrapper;
-                    STACallWrapper = (torneTec.Common.Automation.STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_ConfirmAutomaticPageSwitch");
+                    STAInvoker.STACallWrapper<bool> STACallWrapper = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_ConfirmAutomaticPageSwitch");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
                 using (AutomationFlag F = new AutomationFlag(true))
@@ -135,8 +134,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<bool> STACallWrapperVoid;
-                    STACallWrapperVoid = (torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<bool>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_ConfirmAutomaticPageSwitch");
+                    STAInvoker.STACallWrapperVoid<bool> STACallWrapperVoid = (STAInvoker.STACallWrapperVoid<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapperVoid<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_ConfirmAutomaticPageSwitch");
                     this.m_STAInvoker.Call(STACallWrapperVoid, value);
                     return;
                 }
@@ -172,8 +170,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapper<bool> STACallWrapper;
-                    STACallWrapper = (torneTec.Common.Automation.STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_VerifyPageConsistency");
+                    STAInvoker.STACallWrapper<bool> STACallWrapper = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_VerifyPageConsistency");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
                 using (AutomationFlag F = new AutomationFlag(true))
@@ -185,8 +182,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<bool> STACallWrapperVoid;
-                    STACallWrapperVoid = (torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<bool>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_VerifyPageConsistency");
+                    STAInvoker.STACallWrapperVoid<bool> STACallWrapperVoid = (STAInvoker.STACallWrapperVoid<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapperVoid<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_VerifyPageConsistency");
                     this.m_STAInvoker.Call(STACallWrapperVoid, value);
                     return;
                 }
@@ -222,8 +218,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapper<InitialPageType> STACallWrapper;
-                    STACallWrapper = (torneTec.Common.Automation.STAInvoker.STACallWrapper<InitialPageType>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapper<InitialPageType>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_InitialPage");
+                    STAInvoker.STACallWrapper<InitialPageType> STACallWrapper = (STAInvoker.STACallWrapper<InitialPageType>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<InitialPageType>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_InitialPage");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
                 using (AutomationFlag F = new AutomationFlag(true))
@@ -235,8 +230,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<InitialPageType> STACallWrapperVoid;
-                    STACallWrapperVoid = (torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<InitialPageType>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<InitialPageType>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_InitialPage");
+                    STAInvoker.STACallWrapperVoid<InitialPageType> STACallWrapperVoid = (STAInvoker.STACallWrapperVoid<InitialPageType>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapperVoid<InitialPageType>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_InitialPage");
                     this.m_STAInvoker.Call(STACallWrapperVoid, value);
                     return;
                 }
@@ -272,8 +266,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapper<bool> STACallWrapper;
-                    STACallWrapper = (torneTec.Common.Automation.STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_CrossRead");
+                    STAInvoker.STACallWrapper<bool> STACallWrapper = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_CrossRead");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
                 using (AutomationFlag F = new AutomationFlag(true))
@@ -287,8 +280,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<bool> STACallWrapperVoid;
-                    STACallWrapperVoid = (torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<bool>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_CrossRead");
+                    STAInvoker.STACallWrapperVoid<bool> STACallWrapperVoid = (STAInvoker.STACallWrapperVoid<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapperVoid<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_CrossRead");
                     this.m_STAInvoker.Call(STACallWrapperVoid, value);
                     return;
                 }
@@ -324,8 +316,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapper<OnlineCalibrationBehavior> STACallWrapper;
-                    STACallWrapper = (torneTec.Common.Automation.STAInvoker.STACallWrapper<OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapper<OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_StartOnlineCalibrationBehavior");
+                    STAInvoker.STACallWrapper<OnlineCalibrationBehavior> STACallWrapper = (STAInvoker.STACallWrapper<OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_StartOnlineCalibrationBehavior");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
                 using (AutomationFlag F = new AutomationFlag(true))
@@ -337,8 +328,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<OnlineCalibrationBehavior> STACallWrapperVoid;
-                    STACallWrapperVoid = (torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_StartOnlineCalibrationBehavior");
+                    STAInvoker.STACallWrapperVoid<OnlineCalibrationBehavior> STACallWrapperVoid = (STAInvoker.STACallWrapperVoid<OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapperVoid<OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_StartOnlineCalibrationBehavior");
                     this.m_STAInvoker.Call(STACallWrapperVoid, value);
                     return;
                 }
@@ -374,8 +364,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapper<OnlineCalibrationBehavior> STACallWrapper;
-                    STACallWrapper = (torneTec.Common.Automation.STAInvoker.STACallWrapper<OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapper<OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_ResumeOnlineCalibrationBehavior");
+                    STAInvoker.STACallWrapper<OnlineCalibrationBehavior> STACallWrapper = (STAInvoker.STACallWrapper<OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_ResumeOnlineCalibrationBehavior");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
                 using (AutomationFlag F = new AutomationFlag(true))
@@ -387,8 +376,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<OnlineCalibrationBehavior> STACallWrapperVoid;
-                    STACallWrapperVoid = (torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_ResumeOnlineCalibrationBehavior");
+                    STAInvoker.STACallWrapperVoid<OnlineCalibrationBehavior> STACallWrapperVoid = (STAInvoker.STACallWrapperVoid<OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapperVoid<OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_ResumeOnlineCalibrationBehavior");
                     this.m_STAInvoker.Call(STACallWrapperVoid, value);
                     return;
                 }
@@ -424,8 +412,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapper<AutomaticReconnectBehavior> STACallWrapper;
-                    STACallWrapper = (torneTec.Common.Automation.STAInvoker.STACallWrapper<AutomaticReconnectBehavior>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapper<AutomaticReconnectBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_AutomaticReconnectBehavior");
+                    STAInvoker.STACallWrapper<AutomaticReconnectBehavior> STACallWrapper = (STAInvoker.STACallWrapper<AutomaticReconnectBehavior>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<AutomaticReconnectBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_AutomaticReconnectBehavior");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
                 using (AutomationFlag F = new AutomationFlag(true))
@@ -439,8 +426,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<AutomaticReconnectBehavior> STACallWrapperVoid;
-                    STACallWrapperVoid = (torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<AutomaticReconnectBehavior>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<AutomaticReconnectBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_AutomaticReconnectBehavior");
+                    STAInvoker.STACallWrapperVoid<AutomaticReconnectBehavior> STACallWrapperVoid = (STAInvoker.STACallWrapperVoid<AutomaticReconnectBehavior>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapperVoid<AutomaticReconnectBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_AutomaticReconnectBehavior");
                     this.m_STAInvoker.Call(STACallWrapperVoid, value);
                     return;
                 }
@@ -476,8 +462,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapper<bool> STACallWrapper;
-                    STACallWrapper = (torneTec.Common.Automation.STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_DisplayStatusInformation");
+                    STAInvoker.STACallWrapper<bool> STACallWrapper = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_DisplayStatusInformation");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
                 using (AutomationFlag F = new AutomationFlag(true))
@@ -489,8 +474,7 @@ namespace torneTec.PlatformObjects.ME
             {
                 if (this.m_STAInvoker.InvokeRequired)
                 {
-                    torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<bool> STACallWrapperVoid;
-                    STACallWrapperVoid = (torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<bool>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapperVoid<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_DisplayStatusInformation");
+                    STAInvoker.STACallWrapperVoid<bool> STACallWrapperVoid = (STAInvoker.STACallWrapperVoid<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapperVoid<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.set_DisplayStatusInformation");
                     this.m_STAInvoker.Call(STACallWrapperVoid, value);
                     return;
                 }
@@ -532,8 +516,7 @@ namespace torneTec.PlatformObjects.ME
         {
             if (this.m_STAInvoker.InvokeRequired)
             {
-                torneTec.Common.Automation.STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior> STACallWrapper;
-                STACallWrapper = (torneTec.Common.Automation.STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.SupportsStartOnlineCalibrationBehavior");
+                STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior> STACallWrapper = (STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.SupportsStartOnlineCalibrationBehavior");
                 return this.m_STAInvoker.Call(STACallWrapper, behavior);
             }
 
@@ -553,8 +536,7 @@ namespace torneTec.PlatformObjects.ME
         {
             if (this.m_STAInvoker.InvokeRequired)
             {
-                torneTec.Common.Automation.STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior> STACallWrapper;
-                STACallWrapper = (torneTec.Common.Automation.STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(torneTec.Common.Automation.STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.SupportsResumeOnlineCalibrationBehavior");
+                STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior> STACallWrapper = (STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.SupportsResumeOnlineCalibrationBehavior");
                 return this.m_STAInvoker.Call(STACallWrapper, behavior);
             }
             using (AutomationFlag F = new AutomationFlag(true))
