@@ -125,7 +125,7 @@ namespace torneTec.PlatformObjects.ME
                     STAInvoker.STACallWrapper<bool> STACallWrapper = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_ConfirmAutomaticPageSwitch");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     return this.ConfirmAutomaticPageSwitch;
                 }                
@@ -139,7 +139,7 @@ namespace torneTec.PlatformObjects.ME
                     return;
                 }
 
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     object[] objArray;
                     string errMessage;
@@ -173,7 +173,7 @@ namespace torneTec.PlatformObjects.ME
                     STAInvoker.STACallWrapper<bool> STACallWrapper = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_VerifyPageConsistency");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     return this.VerifyPageConsistency;
                 }                
@@ -187,7 +187,7 @@ namespace torneTec.PlatformObjects.ME
                     return;
                 }
 
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     object[] objArray;
                     string errMessage;
@@ -221,7 +221,7 @@ namespace torneTec.PlatformObjects.ME
                     STAInvoker.STACallWrapper<InitialPageType> STACallWrapper = (STAInvoker.STACallWrapper<InitialPageType>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<InitialPageType>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_InitialPage");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     return this.InitialPage;
                 }                
@@ -235,7 +235,7 @@ namespace torneTec.PlatformObjects.ME
                     return;
                 }
 
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     object[] objArray;
                     string errMessage;
@@ -269,7 +269,7 @@ namespace torneTec.PlatformObjects.ME
                     STAInvoker.STACallWrapper<bool> STACallWrapper = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_CrossRead");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     return this.CrossRead;
                 }
@@ -285,7 +285,7 @@ namespace torneTec.PlatformObjects.ME
                     return;
                 }
 
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     object[] objArray;
                     string errMessage;
@@ -319,7 +319,7 @@ namespace torneTec.PlatformObjects.ME
                     STAInvoker.STACallWrapper<OnlineCalibrationBehavior> STACallWrapper = (STAInvoker.STACallWrapper<OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_StartOnlineCalibrationBehavior");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     return this.StartOnlineCalibrationBehavior;
                 }                
@@ -333,7 +333,7 @@ namespace torneTec.PlatformObjects.ME
                     return;
                 }
 
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     object[] objArray;
                     string errMessage;
@@ -367,7 +367,7 @@ namespace torneTec.PlatformObjects.ME
                     STAInvoker.STACallWrapper<OnlineCalibrationBehavior> STACallWrapper = (STAInvoker.STACallWrapper<OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_ResumeOnlineCalibrationBehavior");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     return this.ResumeOnlineCalibrationBehavior;
                 }                
@@ -381,7 +381,7 @@ namespace torneTec.PlatformObjects.ME
                     return;
                 }
 
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     object[] objArray;
                     string errMessage;
@@ -415,7 +415,7 @@ namespace torneTec.PlatformObjects.ME
                     STAInvoker.STACallWrapper<AutomaticReconnectBehavior> STACallWrapper = (STAInvoker.STACallWrapper<AutomaticReconnectBehavior>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<AutomaticReconnectBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_AutomaticReconnectBehavior");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     return this.AutomaticReconnectBehavior;
                 }
@@ -431,7 +431,7 @@ namespace torneTec.PlatformObjects.ME
                     return;
                 }
 
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     object[] objArray;
                     string errMessage;
@@ -465,7 +465,7 @@ namespace torneTec.PlatformObjects.ME
                     STAInvoker.STACallWrapper<bool> STACallWrapper = (STAInvoker.STACallWrapper<bool>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.get_DisplayStatusInformation");
                     return this.m_STAInvoker.Call(STACallWrapper);
                 }
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     return this.DisplayStatusInformation;
                 }                
@@ -479,7 +479,7 @@ namespace torneTec.PlatformObjects.ME
                     return;
                 }
 
-                using (AutomationFlag F = new AutomationFlag(true))
+                using (new AutomationFlag(true))
                 {
                     object[] objArray;
                     string errMessage;
@@ -520,7 +520,7 @@ namespace torneTec.PlatformObjects.ME
                 return this.m_STAInvoker.Call(STACallWrapper, behavior);
             }
 
-            using (AutomationFlag F = new AutomationFlag(true))
+            using (new AutomationFlag(true))
             {
                 return base.SupportsStartOnlineCalibrationBehavior(behavior);
             }
@@ -539,7 +539,7 @@ namespace torneTec.PlatformObjects.ME
                 STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior> STACallWrapper = (STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior>)Delegate.CreateDelegate(typeof(STAInvoker.STACallWrapper<bool, OnlineCalibrationBehavior>), this, "torneTec.PlatformManagement.Automation.IPmGMEGeneralSettings.SupportsResumeOnlineCalibrationBehavior");
                 return this.m_STAInvoker.Call(STACallWrapper, behavior);
             }
-            using (AutomationFlag F = new AutomationFlag(true))
+            using (new AutomationFlag(true))
             {
                 return base.SupportsResumeOnlineCalibrationBehavior(behavior);
             }
