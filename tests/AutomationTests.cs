@@ -12,7 +12,7 @@ namespace torneTec.PlatformObjects.Tests
     using Xunit;
 
     /// <summary>
-    /// Jobs 7 to 9: automation from another thread, general settings and platform events.
+    /// Automation from another thread, general settings and platform events.
     /// </summary>
     public class AutomationTests
     {

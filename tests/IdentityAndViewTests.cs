@@ -14,7 +14,7 @@ namespace torneTec.PlatformObjects.Tests
     using Xunit;
 
     /// <summary>
-    /// Jobs 1, 2 and 10: identity, wizard pages and the property view.
+    /// Identity, wizard pages and the property view.
     /// </summary>
     public class IdentityAndViewTests
     {

@@ -11,14 +11,14 @@ namespace torneTec.PlatformObjects.Tests
     using Xunit;
 
     /// <summary>
-    /// Jobs 3 to 6: ECU state, code checks, live refresh and flash start page, fed by the device layer.
+    /// ECU state, code checks, live refresh and flash start page, fed by the device layer.
     /// </summary>
-    public class DeviceJobsTests
+    public class DeviceLayerTests
     {
         private GMEDevice m_Device = new GMEDevice();
         private GMEPlatform m_Platform = new GMEPlatform();
 
-        public DeviceJobsTests()
+        public DeviceLayerTests()
         {
             this.m_Platform.Device = this.m_Device;
         }
