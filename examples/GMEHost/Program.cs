@@ -54,7 +54,14 @@ namespace GMEHost
                 {
                     Execute(platform, device, context, line.Trim());
                 }
-                form.Invoke((MethodInvoker)form.Close);
+                try
+                {
+                    form.Invoke((MethodInvoker)form.Close);
+                }
+                catch (InvalidOperationException)
+                {
+                    // the user closed the window first: it has no handle left and the process is ending
+                }
             }) { IsBackground = true }.Start();
             Application.Run(form);
             return 0;
